@@ -273,7 +273,7 @@ namespace MessageReminder
         private System.Windows.Forms.ToolStripMenuItem 立即检测ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reminderInterval1分钟;
         private System.Windows.Forms.ToolStripMenuItem reminderInterval2分钟;
-        private System.Windows.Forms.Timer timerCheckReport;
+        public System.Windows.Forms.Timer timerCheckReport;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
     }
 }

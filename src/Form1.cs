@@ -210,6 +210,7 @@ namespace MessageReminder
             if (MessageBox.Show("退出后无法接收到技术报告提醒消息，确定要退出桌面提醒吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 canExit = true;
+                notifyIcon.Dispose();
                 Application.Exit();
             }
         }
