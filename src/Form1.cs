@@ -3,6 +3,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Utils;
@@ -71,7 +72,7 @@ namespace MessageReminder
             #region 设置开机启动
 
             var fileName = System.Windows.Forms.Application.ExecutablePath;
-            var localKey = Microsoft.Win32.Registry.LocalMachine;
+            var localKey = Microsoft.Win32.Registry.CurrentUser;
             var runKey = localKey.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
 
             if (runKey == null)
@@ -490,7 +491,9 @@ namespace MessageReminder
                 InvokeUtil.Invoke(this, () =>
                 {
                     m_msgForm = GetMsgForm();
+                    var oldLinks = m_msgForm.Controls.Cast<Control>().ToList();
                     m_msgForm.Controls.Clear();
+                    oldLinks.ForEach(link => link.Dispose()); //Clear 不释放控件，旧链接不释放则窗口句柄随提醒次数累积
                     string str;
                     if (m_dsyCount > 0)
                     {

@@ -24,7 +24,7 @@ namespace MessageReminder.Tests
                 Assert.False(app.Ui(() => app.Form.ShowInTaskbar));
                 Assert.Equal(new[] { "立即检测", "登录", "提醒间隔", "设置", "关于", "退出" },
                     app.Form.notifyMenu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text));
-                using (var runKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+                using (var runKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
                 {
                     Assert.Equal(Application.ExecutablePath, runKey.GetValue("技术报告消息提醒器"));
                 }
