@@ -113,91 +113,91 @@ namespace MessageReminder
             this.reminderInterval1分钟.Name = "reminderInterval1分钟";
             this.reminderInterval1分钟.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval1分钟.Text = "  1分钟提示一次";
-            this.reminderInterval1分钟.Click += new System.EventHandler(this.分钟提示一次ToolStripMenuItem_Click_1);
+            this.reminderInterval1分钟.Click += new System.EventHandler(this.reminderInterval1分钟_Click);
             // 
             // reminderInterval2分钟
             // 
             this.reminderInterval2分钟.Name = "reminderInterval2分钟";
             this.reminderInterval2分钟.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval2分钟.Text = "  2分钟提示一次";
-            this.reminderInterval2分钟.Click += new System.EventHandler(this.分钟提示一次ToolStripMenuItem1_Click_1);
+            this.reminderInterval2分钟.Click += new System.EventHandler(this.reminderInterval2分钟_Click);
             // 
             // reminderInterval5分钟
             // 
             this.reminderInterval5分钟.Name = "reminderInterval5分钟";
             this.reminderInterval5分钟.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval5分钟.Text = "  5分钟提示一次";
-            this.reminderInterval5分钟.Click += new System.EventHandler(this.分钟提示一次ToolStripMenuItem3_Click);
+            this.reminderInterval5分钟.Click += new System.EventHandler(this.reminderInterval5分钟_Click);
             // 
             // reminderInterval10分钟
             // 
             this.reminderInterval10分钟.Name = "reminderInterval10分钟";
             this.reminderInterval10分钟.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval10分钟.Text = "10分钟提示一次";
-            this.reminderInterval10分钟.Click += new System.EventHandler(this.分钟提示一次ToolStripMenuItem_Click);
+            this.reminderInterval10分钟.Click += new System.EventHandler(this.reminderInterval10分钟_Click);
             // 
             // reminderInterval20分钟
             // 
             this.reminderInterval20分钟.Name = "reminderInterval20分钟";
             this.reminderInterval20分钟.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval20分钟.Text = "20分钟提示一次";
-            this.reminderInterval20分钟.Click += new System.EventHandler(this.分钟提示一次ToolStripMenuItem1_Click);
+            this.reminderInterval20分钟.Click += new System.EventHandler(this.reminderInterval20分钟_Click);
             // 
             // reminderInterval30分钟
             // 
             this.reminderInterval30分钟.Name = "reminderInterval30分钟";
             this.reminderInterval30分钟.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval30分钟.Text = "30分钟提示一次";
-            this.reminderInterval30分钟.Click += new System.EventHandler(this.分钟提示一次ToolStripMenuItem2_Click);
+            this.reminderInterval30分钟.Click += new System.EventHandler(this.reminderInterval30分钟_Click);
             // 
             // reminderInterval1小时
             // 
             this.reminderInterval1小时.Name = "reminderInterval1小时";
             this.reminderInterval1小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval1小时.Text = "  1小时提示一次";
-            this.reminderInterval1小时.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.reminderInterval1小时.Click += new System.EventHandler(this.reminderInterval1小时_Click);
             // 
             // reminderInterval2小时
             // 
             this.reminderInterval2小时.Name = "reminderInterval2小时";
             this.reminderInterval2小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval2小时.Text = "  2小时提示一次";
-            this.reminderInterval2小时.Click += new System.EventHandler(this.小时提示一次ToolStripMenuItem_Click);
+            this.reminderInterval2小时.Click += new System.EventHandler(this.reminderInterval2小时_Click);
             // 
             // reminderInterval4小时
             // 
             this.reminderInterval4小时.Name = "reminderInterval4小时";
             this.reminderInterval4小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval4小时.Text = "  4小时提示一次";
-            this.reminderInterval4小时.Click += new System.EventHandler(this.小时提示一次ToolStripMenuItem1_Click);
+            this.reminderInterval4小时.Click += new System.EventHandler(this.reminderInterval4小时_Click);
             // 
             // reminderInterval6小时
             // 
             this.reminderInterval6小时.Name = "reminderInterval6小时";
             this.reminderInterval6小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval6小时.Text = "  6小时提示一次";
-            this.reminderInterval6小时.Click += new System.EventHandler(this.小时提示一次ToolStripMenuItem2_Click);
+            this.reminderInterval6小时.Click += new System.EventHandler(this.reminderInterval6小时_Click);
             // 
             // reminderInterval8小时
             // 
             this.reminderInterval8小时.Name = "reminderInterval8小时";
             this.reminderInterval8小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval8小时.Text = "  8小时提示一次";
-            this.reminderInterval8小时.Click += new System.EventHandler(this.小时提示一次ToolStripMenuItem3_Click);
+            this.reminderInterval8小时.Click += new System.EventHandler(this.reminderInterval8小时_Click);
             // 
             // reminderInterval12小时
             // 
             this.reminderInterval12小时.Name = "reminderInterval12小时";
             this.reminderInterval12小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval12小时.Text = "12小时提示一次";
-            this.reminderInterval12小时.Click += new System.EventHandler(this.小时提示一次ToolStripMenuItem4_Click);
+            this.reminderInterval12小时.Click += new System.EventHandler(this.reminderInterval12小时_Click);
             // 
             // reminderInterval24小时
             // 
             this.reminderInterval24小时.Name = "reminderInterval24小时";
             this.reminderInterval24小时.Size = new System.Drawing.Size(163, 22);
             this.reminderInterval24小时.Text = "24小时提示一次";
-            this.reminderInterval24小时.Click += new System.EventHandler(this.小时提示一次ToolStripMenuItem5_Click);
+            this.reminderInterval24小时.Click += new System.EventHandler(this.reminderInterval24小时_Click);
             // 
             // toolStripSeparator1
             // 

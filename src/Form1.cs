@@ -225,7 +225,7 @@ namespace MessageReminder
             return m_msgForm;
         }
 
-        private void 分钟提示一次ToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void reminderInterval1分钟_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit;
             UncheckReminder();
@@ -236,7 +236,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 分钟提示一次ToolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void reminderInterval2分钟_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 2;
             UncheckReminder();
@@ -247,7 +247,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 分钟提示一次ToolStripMenuItem3_Click(object sender, EventArgs e)
+        private void reminderInterval5分钟_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 5;
             UncheckReminder();
@@ -258,7 +258,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 分钟提示一次ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void reminderInterval10分钟_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 10;
             UncheckReminder();
@@ -269,7 +269,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 分钟提示一次ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void reminderInterval20分钟_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 20;
             UncheckReminder();
@@ -280,7 +280,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 分钟提示一次ToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void reminderInterval30分钟_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 30;
             UncheckReminder();
@@ -291,7 +291,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void reminderInterval1小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60;
             UncheckReminder();
@@ -302,7 +302,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 小时提示一次ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void reminderInterval2小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60 * 2;
             UncheckReminder();
@@ -313,7 +313,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 小时提示一次ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void reminderInterval4小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60 * 4;
             UncheckReminder();
@@ -324,7 +324,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 小时提示一次ToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void reminderInterval6小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60 * 6;
             UncheckReminder();
@@ -335,7 +335,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 小时提示一次ToolStripMenuItem3_Click(object sender, EventArgs e)
+        private void reminderInterval8小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60 * 8;
             UncheckReminder();
@@ -346,7 +346,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 小时提示一次ToolStripMenuItem4_Click(object sender, EventArgs e)
+        private void reminderInterval12小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60 * 12;
             UncheckReminder();
@@ -357,7 +357,7 @@ namespace MessageReminder
             timerCheckReport.Start();
         }
 
-        private void 小时提示一次ToolStripMenuItem5_Click(object sender, EventArgs e)
+        private void reminderInterval24小时_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.reminderInterval = timeUnit * 60 * 24;
             UncheckReminder();
