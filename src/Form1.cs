@@ -72,12 +72,12 @@ namespace MessageReminder
             #region 设置开机启动
 
             var fileName = System.Windows.Forms.Application.ExecutablePath;
-            var localKey = Microsoft.Win32.Registry.CurrentUser;
-            var runKey = localKey.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+            var userKey = Microsoft.Win32.Registry.CurrentUser;
+            var runKey = userKey.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
 
             if (runKey == null)
             {
-                runKey = localKey.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                runKey = userKey.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
             }
             if (runKey.GetValue("技术报告消息提醒器") == null || runKey.GetValue("技术报告消息提醒器").ToString() != fileName)
             {
@@ -85,7 +85,7 @@ namespace MessageReminder
             }
 
             runKey.Close();
-            localKey.Close();
+            userKey.Close();
 
             #endregion
 
